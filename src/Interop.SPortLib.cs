@@ -128,6 +128,16 @@ namespace SPortLib
     /// <summary>
     /// SPortAx Control
     /// </summary>
+    [Guid("2431A5ED-B203-4B48-B541-C6EC7AA34192")]
+    [CoClass(typeof(SPortAxClass))]
+    [ComImport()]
+    public interface SPortAx : ISPortAx, _ISPortAxEvents_Event
+    {
+    }
+    
+    /// <summary>
+    /// SPortAx Control
+    /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("14E95046-BEC7-46D2-B9E3-74B1AD14AC65")]
     [ComSourceInterfaces("SPortLib._ISPortAxEvents\0\0")]
@@ -243,6 +253,76 @@ namespace SPortLib
         [DispId(59)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void SetLatencyExpiry([In()] int MSecs);
+        
+        /// <summary>
+        /// Event for COM <c>OnRxChar</c>.
+        /// </summary>
+        public virtual extern event _ISPortAxEvents_OnRxCharEventHandler OnRxChar;
+        
+        /// <summary>
+        /// Event for COM <c>OnCTS</c>.
+        /// </summary>
+        public virtual extern event _ISPortAxEvents_OnCTSEventHandler OnCTS;
+        
+        /// <summary>
+        /// Event for COM <c>OnDSR</c>.
+        /// </summary>
+        public virtual extern event _ISPortAxEvents_OnDSREventHandler OnDSR;
+        
+        /// <summary>
+        /// Event for COM <c>OnRing</c>.
+        /// </summary>
+        public virtual extern event _ISPortAxEvents_OnRingEventHandler OnRing;
+        
+        /// <summary>
+        /// Event for COM <c>OnBreak</c>.
+        /// </summary>
+        public virtual extern event _ISPortAxEvents_OnBreakEventHandler OnBreak;
+        
+        /// <summary>
+        /// Event for COM <c>OnDCD</c>.
+        /// </summary>
+        public virtual extern event _ISPortAxEvents_OnDCDEventHandler OnDCD;
+        
+        /// <summary>
+        /// Event for COM <c>OnTxEmpty</c>.
+        /// </summary>
+        public virtual extern event _ISPortAxEvents_OnTxEmptyEventHandler OnTxEmpty;
+        
+        /// <summary>
+        /// Event for COM <c>OnRxFlag</c>.
+        /// </summary>
+        public virtual extern event _ISPortAxEvents_OnRxFlagEventHandler OnRxFlag;
+        
+        /// <summary>
+        /// Event for COM <c>OnCommEvent</c>.
+        /// </summary>
+        public virtual extern event _ISPortAxEvents_OnCommEventEventHandler OnCommEvent;
+        
+        /// <summary>
+        /// Event for COM <c>OnCommError</c>.
+        /// </summary>
+        public virtual extern event _ISPortAxEvents_OnCommErrorEventHandler OnCommError;
+        
+        /// <summary>
+        /// Event for COM <c>OnLatencyExpiry</c>.
+        /// </summary>
+        public virtual extern event _ISPortAxEvents_OnLatencyExpiryEventHandler OnLatencyExpiry;
+        
+        /// <summary>
+        /// Event for COM <c>OnPortAdded</c>.
+        /// </summary>
+        public virtual extern event _ISPortAxEvents_OnPortAddedEventHandler OnPortAdded;
+        
+        /// <summary>
+        /// Event for COM <c>OnPortRemoved</c>.
+        /// </summary>
+        public virtual extern event _ISPortAxEvents_OnPortRemovedEventHandler OnPortRemoved;
+        
+        /// <summary>
+        /// Event for COM <c>OnChangePortsList</c>.
+        /// </summary>
+        public virtual extern event _ISPortAxEvents_OnChangePortsListEventHandler OnChangePortsList;
     }
     
     /// <summary>
@@ -462,5 +542,85 @@ namespace SPortLib
     /// </summary>
     [ComVisible(false)]
     public delegate void _ISPortAxEvents_OnTxEmptyEventHandler();
+    
+    /// <summary>
+    /// Events of the SPortAx Control, served by _ISPortAxEvents_EventProvider
+    /// </summary>
+    [ComEventInterface(typeof(_ISPortAxEvents), typeof(_ISPortAxEvents_EventProvider))]
+    [TypeLibType(((short)(16)))]
+    [ComVisible(false)]
+    public interface _ISPortAxEvents_Event
+    {
+        
+        /// <summary>
+        /// Event for COM <c>OnRxChar</c>.
+        /// </summary>
+        event _ISPortAxEvents_OnRxCharEventHandler OnRxChar;
+        
+        /// <summary>
+        /// Event for COM <c>OnCTS</c>.
+        /// </summary>
+        event _ISPortAxEvents_OnCTSEventHandler OnCTS;
+        
+        /// <summary>
+        /// Event for COM <c>OnDSR</c>.
+        /// </summary>
+        event _ISPortAxEvents_OnDSREventHandler OnDSR;
+        
+        /// <summary>
+        /// Event for COM <c>OnRing</c>.
+        /// </summary>
+        event _ISPortAxEvents_OnRingEventHandler OnRing;
+        
+        /// <summary>
+        /// Event for COM <c>OnBreak</c>.
+        /// </summary>
+        event _ISPortAxEvents_OnBreakEventHandler OnBreak;
+        
+        /// <summary>
+        /// Event for COM <c>OnDCD</c>.
+        /// </summary>
+        event _ISPortAxEvents_OnDCDEventHandler OnDCD;
+        
+        /// <summary>
+        /// Event for COM <c>OnTxEmpty</c>.
+        /// </summary>
+        event _ISPortAxEvents_OnTxEmptyEventHandler OnTxEmpty;
+        
+        /// <summary>
+        /// Event for COM <c>OnRxFlag</c>.
+        /// </summary>
+        event _ISPortAxEvents_OnRxFlagEventHandler OnRxFlag;
+        
+        /// <summary>
+        /// Event for COM <c>OnCommEvent</c>.
+        /// </summary>
+        event _ISPortAxEvents_OnCommEventEventHandler OnCommEvent;
+        
+        /// <summary>
+        /// Event for COM <c>OnCommError</c>.
+        /// </summary>
+        event _ISPortAxEvents_OnCommErrorEventHandler OnCommError;
+        
+        /// <summary>
+        /// Event for COM <c>OnLatencyExpiry</c>.
+        /// </summary>
+        event _ISPortAxEvents_OnLatencyExpiryEventHandler OnLatencyExpiry;
+        
+        /// <summary>
+        /// Event for COM <c>OnPortAdded</c>.
+        /// </summary>
+        event _ISPortAxEvents_OnPortAddedEventHandler OnPortAdded;
+        
+        /// <summary>
+        /// Event for COM <c>OnPortRemoved</c>.
+        /// </summary>
+        event _ISPortAxEvents_OnPortRemovedEventHandler OnPortRemoved;
+        
+        /// <summary>
+        /// Event for COM <c>OnChangePortsList</c>.
+        /// </summary>
+        event _ISPortAxEvents_OnChangePortsListEventHandler OnChangePortsList;
+    }
 }
 #pragma warning restore 1591
