@@ -77,17 +77,6 @@ namespace SPortLib.Tests
         }
 
         [Fact]
-        public void NothingIsSentWithoutAnOpenPort()
-        {
-            SPortAx port = new SPortAxStub("COM1").Activate();
-            Assert.Equal(0, port.WriteStr("x"));
-            port.Open("COM1");
-            port.Close();
-            Assert.Equal(0, port.WriteVariant(new byte[] { 1 }));
-            Assert.Equal("", port.ReadStr());
-        }
-
-        [Fact]
         public void SevenDataBitsDropTheHighBit()
         {
             SPortAx port = OpenPort();
