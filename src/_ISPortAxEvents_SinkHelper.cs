@@ -50,7 +50,7 @@ namespace SPortLib
         {
         }
 
-        public void OnRxChar(int a)
+        public void OnRxChar(int lCount)
         {
             // Without this null check, an event that arrives with no handler registered would
             // throw NullReferenceException back into the component's call.
@@ -58,31 +58,31 @@ namespace SPortLib
             {
                 // The handler runs on whatever thread the component raises the event on, and any
                 // exception it throws propagates back into that call.
-                this.m_OnRxCharDelegate(a);
+                this.m_OnRxCharDelegate(lCount);
             }
         }
 
-        public void OnCTS(bool a)
+        public void OnCTS(bool bCts)
         {
             if ((this.m_OnCTSDelegate != null))
             {
-                this.m_OnCTSDelegate(a);
+                this.m_OnCTSDelegate(bCts);
             }
         }
 
-        public void OnDSR(bool a)
+        public void OnDSR(bool bDsr)
         {
             if ((this.m_OnDSRDelegate != null))
             {
-                this.m_OnDSRDelegate(a);
+                this.m_OnDSRDelegate(bDsr);
             }
         }
 
-        public void OnRing(bool a)
+        public void OnRing(bool bRing)
         {
             if ((this.m_OnRingDelegate != null))
             {
-                this.m_OnRingDelegate(a);
+                this.m_OnRingDelegate(bRing);
             }
         }
 
@@ -94,11 +94,11 @@ namespace SPortLib
             }
         }
 
-        public void OnDCD(bool a)
+        public void OnDCD(bool bDcd)
         {
             if ((this.m_OnDCDDelegate != null))
             {
-                this.m_OnDCDDelegate(a);
+                this.m_OnDCDDelegate(bDcd);
             }
         }
 
@@ -118,19 +118,19 @@ namespace SPortLib
             }
         }
 
-        public void OnCommEvent(int a)
+        public void OnCommEvent(int lEvent)
         {
             if ((this.m_OnCommEventDelegate != null))
             {
-                this.m_OnCommEventDelegate(a);
+                this.m_OnCommEventDelegate(lEvent);
             }
         }
 
-        public void OnCommError(int a)
+        public void OnCommError(int lError)
         {
             if ((this.m_OnCommErrorDelegate != null))
             {
-                this.m_OnCommErrorDelegate(a);
+                this.m_OnCommErrorDelegate(lError);
             }
         }
 
@@ -146,19 +146,19 @@ namespace SPortLib
         /// The port name string is passed through as received, with no check, so handlers must
         /// accept null or empty names.
         /// </summary>
-        public void OnPortAdded(string a)
+        public void OnPortAdded(string Name)
         {
             if ((this.m_OnPortAddedDelegate != null))
             {
-                this.m_OnPortAddedDelegate(a);
+                this.m_OnPortAddedDelegate(Name);
             }
         }
 
-        public void OnPortRemoved(string a)
+        public void OnPortRemoved(string Name)
         {
             if ((this.m_OnPortRemovedDelegate != null))
             {
-                this.m_OnPortRemovedDelegate(a);
+                this.m_OnPortRemovedDelegate(Name);
             }
         }
 
