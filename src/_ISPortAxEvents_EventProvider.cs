@@ -25,7 +25,7 @@ namespace SPortLib
             // container has no connection point for it, interop throws a COMException here, before
             // any field changes.
             m_ConnectionPointContainer.FindConnectionPoint(ref diid, out pCP);
-            m_ConnectionPoint = (IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             // A new list is created every time Init runs, so helpers from an earlier connection
             // never carry over. Once Init has finished, m_ConnectionPoint and m_aEventSinkHelpers
             // are either both set or both null.
